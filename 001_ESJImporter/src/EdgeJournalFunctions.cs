@@ -1,0 +1,50 @@
+namespace ESJImporter
+{
+	using System;
+    using System.Linq;
+	using System.Xml.Linq;
+	using System.Windows.Ink;
+	using System.Windows.Media;
+	using System.Windows.Input;
+	
+	class EdgeJournalFunctions
+	{
+		public static StrokeCollection createStrokeCollectionFromPage(ESJournalPage esjpage, Preferences settings) {
+			StrokeCollection strokes = new StrokeCollection();
+			double minx = 999;
+			double miny = 999;
+			double maxy = 0;
+			double maxx = 0;
+			double x, y;
+
+            StylusPointCollection points;
+			foreach (XElement pagestroke in esjpage.pagestrokes) {
+				points = new StylusPointCollection();
+				
+				string[] datapoints = pagestroke.Value.Split(' ');
+				for (int idx = 0; idx < datapoints.Length - 1; idx += 2) {
+					x = settings.ZoomFactor * float.Parse(datapoints[idx]);
+					y = settings.ZoomFactor * float.Parse(datapoints[idx + 1]);
+					points.Add(new StylusPoint(x, y));
+
+                    minx = Math.Min(x, minx);
+					miny = Math.Min(y, miny);
+                    maxx = Math.Max(x, maxx);
+					maxy = Math.Max(y, maxy);
+				}
+				
+				DrawingAttributes renderAttr = new DrawingAttributes();
+				string StrokeColor = pagestroke.Attribute("color").Value;
+				System.Drawing.Color mystroke = settings.getColor(StrokeColor);
+				renderAttr.Color = Color.FromArgb(mystroke.A, mystroke.R, mystroke.G, mystroke.B);
+
+				string width = pagestroke.Attribute("width").Value;
+
+				renderAttr.Width = (double) settings.getWidth(width);
+
+				strokes.Add(new Stroke(points, renderAttr));
+			}
+			return strokes;
+		}
+	}
+}

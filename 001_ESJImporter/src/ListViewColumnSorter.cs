@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+
+/// <summary>   
+/// This class is an implementation of the 'IComparer' interface. 
+/// </summary>   
+public class ListViewColumnSorter : IComparer
+{
+    /// <summary>   
+    /// Specifies the column to be sorted   
+    /// </summary>   
+    private int ColumnToSort;
+    /// <summary>   
+    /// Specifies the order in which to sort (i.e. 'Ascending').   
+    /// </summary>   
+    private SortOrder OrderOfSort;
+    /// <summary>   
+    /// Case insensitive comparer object   
+    /// </summary>   
+    private CaseInsensitiveComparer ObjectCompare;
+
+    /// <summary>   
+    /// Class constructor.  Initializes various elements   
+    /// </summary>   
+    public ListViewColumnSorter()
+    {
+        // Initialize the column to '0'   
+        ColumnToSort = 0;
+
+        // Initialize the sort order to 'none'   
+        OrderOfSort = SortOrder.None;
+
+        // Initialize the CaseInsensitiveComparer object   
+        ObjectCompare = new CaseInsensitiveComparer();
+    }
+
+    /// <summary>   
+    /// This method is inherited from the IComparer interface.  It compares the two objects passed using a case insensitive comparison.   
+    /// 
+    /// </summary>   
+    /// <param name="x">First object to be compared</param>   
+    /// <param name="y">Second object to be compared</param>   
+    /// <returns>The result of the comparison. "0" if equal, negative if 'x' is less than 'y' and positive if 'x' is greater than 'y'</returns>   
+    public int Compare(object x, object y)
+    {
+        int compareResult;
+        ListViewItem listviewX, listviewY;
+
+        // Cast the objects to be compared to ListViewItem objects   
+        listviewX = (ListViewItem)x;
+        listviewY = (ListViewItem)y;
+
+
+        switch (ColumnToSort)
+        {
+            case 0: // Compare the two items   
+                compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
+                break;
+            case 1:  
+               // Compare the two items   
+
+                try
+                {
+                    System.DateTime stroke_x;
+                    System.DateTime stroke_y;
+                    stroke_x = System.DateTime.Parse(listviewX.SubItems[ColumnToSort].Text);
+                    stroke_y = System.DateTime.Parse(listviewY.SubItems[ColumnToSort].Text);
+                    compareResult = stroke_x.CompareTo(stroke_y);
+                }
+                catch (Exception ex)
+                {
+                    compareResult = 0;
+                }
+                break;
+            case 2: // Compare the two items   
+
+                try
+                {
+                    int tag_x;
+                    int tag_y;
+                    tag_x = int.Parse(listviewX.SubItems[ColumnToSort].Text.Substring(0,listviewX.SubItems[ColumnToSort].Text.Length-3));
+                    tag_y = int.Parse(listviewY.SubItems[ColumnToSort].Text.Substring(0, listviewY.SubItems[ColumnToSort].Text.Length - 3));
+                    compareResult = tag_x.CompareTo(tag_y);
+                }
+                catch (Exception ex)
+                {
+                    compareResult = 0;
+                }
+                break;
+
+
+            default:
+                compareResult = 0;
+                break;
+
+        }
+        // Calculate correct return value based on object comparison   
+        if (OrderOfSort == SortOrder.Ascending)
+        {
+            // Ascending sort is selected, return normal result of compare operation   
+            return compareResult;
+        }
+        else if (OrderOfSort == SortOrder.Descending)
+        {
+            // Descending sort is selected, return negative result of compare operation   
+            return (-compareResult);
+        }
+        else
+        {
+            // Return '0' to indicate they are equal   
+            return 0;
+        }
+    }
+    /// <summary>   
+    /// Gets or sets the number of the column to which to apply the sorting operation (Defaults to '0').   
+    /// 
+    /// </summary>   
+    public int SortColumn
+    {
+        set
+        {
+            ColumnToSort = value;
+        }
+        get
+        {
+            return ColumnToSort;
+        }
+    }
+    /// <summary>   
+    /// Gets or sets the order of sorting to apply (for example, 'Ascending' or 'Descending').   
+    /// </summary>   
+    public SortOrder Order
+    {
+        set
+        {
+            OrderOfSort = value;
+        }
+        get
+        {
+            return OrderOfSort;
+        }
+    }
+}
