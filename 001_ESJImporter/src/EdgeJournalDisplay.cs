@@ -175,7 +175,7 @@ namespace ESJImporter
                 start = rtb_ESJXML.Find("<page", start + 1, RichTextBoxFinds.WholeWord);
             }
             int end = rtb_ESJXML.Find("<page", start + 1, RichTextBoxFinds.WholeWord);
-            if (end == -1) end = rtb_ESJXML.Find("</xournal", start + 1, RichTextBoxFinds.WholeWord) + 1;
+            if (end == -1) end = rtb_ESJXML.Find("</xournal", start + 1, RichTextBoxFinds.None) + 1;
             rtb_ESJXML.Select(start - 2, end - start);
             rtb_ESJXML.SelectionBackColor = Color.DarkGray;
             rtb_ESJXML.SelectionColor = Color.White;

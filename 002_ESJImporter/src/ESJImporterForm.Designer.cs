@@ -56,6 +56,8 @@ namespace ESJImporter {
             this.button2 = new System.Windows.Forms.Button();
             this.tstrip_main = new System.Windows.Forms.ToolStrip();
             this.bt_preferences = new System.Windows.Forms.ToolStripButton();
+            this.bt_open = new System.Windows.Forms.ToolStripButton();
+            this.bt_about = new System.Windows.Forms.ToolStripButton();
             this.ctxfiles_removefolder = new System.Windows.Forms.ToolStripMenuItem();
             this.split_main.Panel1.SuspendLayout();
             this.split_main.Panel2.SuspendLayout();
@@ -143,6 +145,7 @@ namespace ESJImporter {
             this.tree_typicalsources.Size = new System.Drawing.Size(168, 310);
             this.tree_typicalsources.TabIndex = 7;
             this.tree_typicalsources.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tree_typicalsources_AfterSelect);
+            this.tree_typicalsources.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_typicalsources_NodeMouseDoubleClick);
             // 
             // ctx_files
             // 
@@ -286,6 +289,7 @@ namespace ESJImporter {
             this.tree_OneNoteHierarchy.Size = new System.Drawing.Size(211, 316);
             this.tree_OneNoteHierarchy.TabIndex = 2;
             this.tree_OneNoteHierarchy.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tree_OneNoteHierarchy_AfterSelect);
+            this.tree_OneNoteHierarchy.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_OneNoteHierarchy_NodeMouseDoubleClick);
             // 
             // ctx_onenote
             // 
@@ -463,7 +467,9 @@ namespace ESJImporter {
             this.tstrip_main.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tstrip_main.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.tstrip_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bt_preferences});
+            this.bt_open,
+            this.bt_preferences,
+            this.bt_about});
             this.tstrip_main.Location = new System.Drawing.Point(0, 0);
             this.tstrip_main.Name = "tstrip_main";
             this.tstrip_main.Size = new System.Drawing.Size(958, 25);
@@ -479,6 +485,22 @@ namespace ESJImporter {
             this.bt_preferences.Size = new System.Drawing.Size(72, 22);
             this.bt_preferences.Text = "Preferences";
             this.bt_preferences.Click += new System.EventHandler(this.bt_preferences_Click);
+            // 
+            // bt_open
+            // 
+            this.bt_open.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.bt_open.Name = "bt_open";
+            this.bt_open.Size = new System.Drawing.Size(40, 22);
+            this.bt_open.Text = "Open";
+            this.bt_open.Click += new System.EventHandler(this.bt_ReadJournalXML_Click_1);
+            // 
+            // bt_about
+            // 
+            this.bt_about.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.bt_about.Name = "bt_about";
+            this.bt_about.Size = new System.Drawing.Size(44, 22);
+            this.bt_about.Text = "About";
+            this.bt_about.Click += new System.EventHandler(this.bt_about_Click);
             // 
             // ctxfiles_removefolder
             // 
@@ -553,6 +575,8 @@ namespace ESJImporter {
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ToolStrip tstrip_main;
         private System.Windows.Forms.ToolStripButton bt_preferences;
+        private System.Windows.Forms.ToolStripButton bt_open;
+        private System.Windows.Forms.ToolStripButton bt_about;
         private System.Windows.Forms.TreeView tree_typicalsources;
         private System.Windows.Forms.Button bt_addfolder;
         private System.Windows.Forms.Label label6;

@@ -20,6 +20,7 @@ namespace ESJImporter
         private Microsoft.Office.Interop.OneNote.Application onenoteApp;
         private ESJournal EdgeJournal;
         private ImporterPreferences dlg_preferences;
+        private Preferences settings = new Preferences();
         private ArrayList list_selectedfolders;
         private string conffile;
 
@@ -547,6 +548,27 @@ namespace ESJImporter
             dlg_preferences.ShowDialog();
             split_main.Panel2Collapsed = !dlg_preferences.cb_debugview.Checked;
             
+        }
+
+        private void bt_about_Click(object sender, EventArgs e)
+        {
+            new About().ShowDialog();
+        }
+
+        private void tree_typicalsources_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Node.Parent != null) new EdgeJournalDisplay(e.Node.Name, settings).ShowDialog();
+        }
+
+        private void tree_OneNoteHierarchy_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            string basicContent, extendedContent;
+            onenoteApp.GetPageContent(e.Node.Name, out basicContent, PageInfo.piBasic);
+            onenoteApp.GetPageContent(e.Node.Name, out extendedContent, PageInfo.piAll);
+            OneNoteDisplay display = new OneNoteDisplay();
+            display.basicOneNoteData = XElement.Parse(basicContent);
+            display.extendedOneNoteData = XElement.Parse(extendedContent);
+            display.ShowDialog();
         }
     }
 }
