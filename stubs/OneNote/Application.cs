@@ -70,11 +70,20 @@ namespace Microsoft.Office.Interop.OneNote
             return found;
         }
 
-        static string Text(XElement element)
+        // a copy's text, with the namespace declared on it
+        static string Text(XElement copy)
         {
-            XElement copy = new XElement(element);
             copy.SetAttributeValue(XNamespace.Xmlns + "one", one);
             return copy.ToString();
+        }
+
+        // sets the attributes of changes on the element with their ID, and gives that element
+        static XElement Apply(XElement store, XElement changes)
+        {
+            XElement element = Find(store, (string)changes.Attribute("ID"));
+            foreach (XAttribute attribute in changes.Attributes().Where(a => !a.IsNamespaceDeclaration))
+                element.SetAttributeValue(attribute.Name, attribute.Value);
+            return element;
         }
 
         // an element with the pages' content left out
@@ -108,9 +117,7 @@ namespace Microsoft.Office.Interop.OneNote
         {
             XElement store = Load();
             XElement changes = XElement.Parse(bstrPageChangesXmlIn);
-            XElement page = Find(store, (string)changes.Attribute("ID"));
-            foreach (XAttribute attribute in changes.Attributes().Where(a => !a.IsNamespaceDeclaration && a.Name != "ID"))
-                page.SetAttributeValue(attribute.Name, attribute.Value);
+            XElement page = Apply(store, changes);
             foreach (XElement child in changes.Elements())
             {
                 XElement old = child.Name == one + "Title" ? page.Element(one + "Title")
@@ -163,10 +170,7 @@ namespace Microsoft.Office.Interop.OneNote
         public void UpdateHierarchy(string bstrChangesXmlIn)
         {
             XElement store = Load();
-            XElement changes = XElement.Parse(bstrChangesXmlIn);
-            XElement element = Find(store, (string)changes.Attribute("ID"));
-            foreach (XAttribute attribute in changes.Attributes().Where(a => !a.IsNamespaceDeclaration))
-                element.SetAttributeValue(attribute.Name, attribute.Value);
+            Apply(store, XElement.Parse(bstrChangesXmlIn));
             Save(store);
         }
 
