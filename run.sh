@@ -4,6 +4,10 @@
 # Settings: ESJ_UPDATE_PORT (default 8642), ESJ_NEWEST_RELEASE (the number the stand-in answers, default 65108).
 set -eu
 cd "$(dirname "$0")"
+sudo=; [ "$(id -u)" = 0 ] || sudo=sudo
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+  $sudo apt-get update && DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y mono-devel xvfb xauth
+fi
 dotnet build ESJImporter.csproj -c Release --nologo -v q
 dotnet build stubs/UpdateServer/UpdateServer.csproj -c Release --nologo -v q
 mkdir -p "${XDG_DATA_HOME:-$HOME/.local/share}"

@@ -114,6 +114,21 @@ namespace ESJImporter.Tests
         }
 
         [Fact]
+        public void SelectingAnotherJournalAfterAPageListsItsPages()
+        {
+            string year = WriteJournal(journals, "year.esj", "<xournal><page tabname=\"\"><layer/></page></xournal>");
+            using (ESJImporterForm form = Shown())
+            {
+                TreeView files = Find<TreeView>(form, "tree_typicalsources");
+                files.SelectedNode = files.Nodes[0].Nodes[Path.Combine(journals, "week.esj")];
+                TreeView pages = Find<TreeView>(form, "tree_ESJXML");
+                pages.SelectedNode = pages.Nodes[1];
+                files.SelectedNode = files.Nodes[0].Nodes[year];
+                Assert.Equal(new[] { "page0" }, Texts(pages.Nodes));
+            }
+        }
+
+        [Fact]
         public void SelectingAOneNoteNodeShowsItsXml()
         {
             string page = OneNoteFunctions.CreatePage(FirstSection(), "Notes", false);

@@ -38,13 +38,13 @@ namespace ESJImporter.Tests
             "<page tabname=\"Tab\"><layer><stroke color=\"blue\" width=\"0.85\">5 5 60 60</stroke></layer></page>" +
             "<page tabname=\"Next\"><layer><stroke color=\"black\" width=\"2.26\">1 2 3 4</stroke></layer></page></xournal>";
 
-        public static string WriteJournal(string dir, string name)
+        public static string WriteJournal(string dir, string name, string journal = Journal)
         {
             string file = Path.Combine(dir, name);
             if (name.EndsWith(".esj"))
                 using (var gzip = new GZipStream(File.Create(file), CompressionMode.Compress))
-                using (var writer = new StreamWriter(gzip)) writer.Write(Journal);
-            else File.WriteAllText(file, Journal);
+                using (var writer = new StreamWriter(gzip)) writer.Write(journal);
+            else File.WriteAllText(file, journal);
             return file;
         }
 

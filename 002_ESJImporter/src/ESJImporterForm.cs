@@ -127,7 +127,9 @@ namespace ESJImporter
             
             
             //read the pages of the journal file into a TreeView
+            tree_ESJXML.AfterSelect -= this.tree_ESJXML_AfterSelect; //Mono raises AfterSelect while clearing
             tree_ESJXML.Nodes.Clear();
+            tree_ESJXML.AfterSelect += this.tree_ESJXML_AfterSelect;
             for (int i = 0; i < EdgeJournal.edgejournalpages.Count; i++)
             {
                 TreeNode tn = tree_ESJXML.Nodes.Add(((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagename, (((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagecontent).Name.ToString()+i.ToString());

@@ -7,6 +7,7 @@ namespace ESJImporter
         [STAThread]
         static void Main()
         {
+            System.Windows.Forms.Application.ThreadException += (sender, e) => new System.Windows.Forms.ThreadExceptionDialog(e.Exception).ShowDialog();
             System.Windows.Forms.Application.Run(new ESJImporterForm());
         }
     }
