@@ -210,9 +210,11 @@ namespace ESJImporter.Tests
         }
 
         // the About box's update check, against a releases server on loopback that answers once
+        // ("" leaves the Location out; null: no server)
         [Theory]
         [InlineData("65108", "Version 0.5.2 - you are running the latest version")]
         [InlineData("65200", "Version 0.5.2 - an update is available; click here")]
+        [InlineData("", "Version 0.5.2 - update check failed")]
         [InlineData(null, "Version 0.5.2 - update check failed")]
         public void AboutChecksForUpdates(string newest, string expected)
         {
@@ -228,7 +230,7 @@ namespace ESJImporter.Tests
                 {
                     request = reader.ReadLine();
                     while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                    writer.Write("HTTP/1.1 302 Found\r\nLocation: http://updates.example/releases/" + newest + "\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    writer.Write("HTTP/1.1 302 Found\r\n" + (newest == "" ? "" : "Location: http://updates.example/releases/" + newest + "\r\n") + "Content-Length: 0\r\nConnection: close\r\n\r\n");
                 }
             });
             if (newest == null) server.Stop();

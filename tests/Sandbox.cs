@@ -17,6 +17,7 @@ namespace ESJImporter.Tests
         static Sandbox()
         {
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+            Control.CheckForIllegalCrossThreadCalls = true;
         }
 
         public static string Start()

@@ -36,15 +36,23 @@ namespace ESJImporter
 				System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)(System.Net.WebRequest.Create("http://updates.example/releases"));
 				req.AllowAutoRedirect = false;
 				System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)(req.GetResponse());
-				resp.Close();
 				if (resp.StatusCode == System.Net.HttpStatusCode.Found) {
 					string url = resp.Headers["Location"];
 					string Retval = url.Substring(url.LastIndexOf("/") + 1);
-	                if (Retval == versionnr) label_update.Text = "Version " + version + " - you are running the latest version";
-	                else label_update.Text = "Version " + version + " - an update is available; click here";
-				} else  label_update.Text = "Version " + version + " - update check failed"; 
-			} catch (System.Net.WebException) {
-				label_update.Text = "Version " + version + " - update check failed";
+	                if (Retval == versionnr) showUpdate("Version " + version + " - you are running the latest version");
+	                else showUpdate("Version " + version + " - an update is available; click here");
+				} else  showUpdate("Version " + version + " - update check failed"); 
+				resp.Close();
+			} catch (System.Exception) {
+				showUpdate("Version " + version + " - update check failed");
+			}
+		}
+
+		// the label belongs to the window's thread, and the window may be closed before the answer comes
+		private void showUpdate(string text) {
+			try {
+				this.BeginInvoke(new MethodInvoker(delegate { label_update.Text = text; }));
+			} catch (System.InvalidOperationException) {
 			}
 		}
 
