@@ -23,7 +23,7 @@ namespace ESJImporter.Tests
             {
                 ESJournalPage[] pages = journal.edgejournalpages.Cast<ESJournalPage>().ToArray();
                 Assert.Equal(new[] { "", "Tab", "Next" }, pages.Select(p => p.tabname));
-                Assert.Equal("5 5 60 60", ((XElement)pages[1].pagestrokes[0]).Value);
+                Assert.Equal("5 5 60.5 60", ((XElement)pages[1].pagestrokes[0]).Value);
                 Assert.Same(pages[2], journal.getpage(pages[2].pagename));
             }
             Assert.Null(esj.getpage("no such page"));

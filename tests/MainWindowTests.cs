@@ -179,7 +179,7 @@ namespace ESJImporter.Tests
                 DoubleClick(files, files.Nodes[0].Nodes[0]);
                 Assert.Equal(new[] { "page0()", "Tab(page1)", "Next(page2)" }, tabs);
                 Assert.StartsWith("  <page tabname=\"Tab\">", highlighted[0]);
-                Assert.Contains("5 5 60 60", highlighted[0]);
+                Assert.Contains("5 5 60.5 60", highlighted[0]);
                 Assert.DoesNotContain("1 2 3 4", highlighted[0]);
                 Assert.StartsWith("  <page tabname=\"Next\">", highlighted[1]);
                 Assert.Contains("1 2 3 4", highlighted[1]);

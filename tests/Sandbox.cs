@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -11,7 +12,8 @@ using Xunit;
 namespace ESJImporter.Tests
 {
     // Points the OneNote stand-in's store and the local application-data folder at a fresh temp
-    // folder, so that no test touches the user's files; writes small journals; answers dialogs.
+    // folder, so that no test touches the user's files, under a locale whose decimal separator is
+    // a comma; writes small journals; answers dialogs.
     static class Sandbox
     {
         static Sandbox()
@@ -26,6 +28,7 @@ namespace ESJImporter.Tests
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
             Environment.SetEnvironmentVariable("ONENOTE_NOTEBOOKS", Path.Combine(dir, "notebooks.xml"));
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
             return dir;
         }
 
@@ -36,7 +39,7 @@ namespace ESJImporter.Tests
 
         public const string Journal =
             "<xournal><page tabname=\"\"><layer><stroke color=\"red\" width=\"1.41\">10 10 50 50 90 20</stroke></layer></page>" +
-            "<page tabname=\"Tab\"><layer><stroke color=\"blue\" width=\"0.85\">5 5 60 60</stroke></layer></page>" +
+            "<page tabname=\"Tab\"><layer><stroke color=\"blue\" width=\"0.85\">5 5 60.5 60</stroke></layer></page>" +
             "<page tabname=\"Next\"><layer><stroke color=\"black\" width=\"2.26\">1 2 3 4</stroke></layer></page></xournal>";
 
         public static string WriteJournal(string dir, string name, string journal = Journal)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Office.Interop.OneNote;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 
 namespace ESJImporter
@@ -107,12 +108,12 @@ namespace ESJImporter
             char[] sep = { ' ' };
             string[] strid = xstroke.Value.Split(sep);
 
-            double startX = double.Parse(strid[0]);
-            double startY = double.Parse(strid[1]);
+            double startX = double.Parse(strid[0], CultureInfo.InvariantCulture);
+            double startY = double.Parse(strid[1], CultureInfo.InvariantCulture);
 
             for (int i = 2; i < strid.Length - 1; i += 2)
             {
-                g.DrawLine(pn, float.Parse(strid[i - 2]), float.Parse(strid[i - 1]), float.Parse(strid[i]), float.Parse(strid[i + 1]));
+                g.DrawLine(pn, float.Parse(strid[i - 2], CultureInfo.InvariantCulture), float.Parse(strid[i - 1], CultureInfo.InvariantCulture), float.Parse(strid[i], CultureInfo.InvariantCulture), float.Parse(strid[i + 1], CultureInfo.InvariantCulture));
             }
 
         }

@@ -2,6 +2,7 @@ namespace ESJImporter
 {
 	using System;
     using System.Linq;
+	using System.Globalization;
 	using System.Xml.Linq;
 	using System.Windows.Ink;
 	using System.Windows.Media;
@@ -23,8 +24,8 @@ namespace ESJImporter
 				
 				string[] datapoints = pagestroke.Value.Split(' ');
 				for (int idx = 0; idx < datapoints.Length - 1; idx += 2) {
-					x = settings.ZoomFactor * float.Parse(datapoints[idx]);
-					y = settings.ZoomFactor * float.Parse(datapoints[idx + 1]);
+					x = settings.ZoomFactor * float.Parse(datapoints[idx], CultureInfo.InvariantCulture);
+					y = settings.ZoomFactor * float.Parse(datapoints[idx + 1], CultureInfo.InvariantCulture);
 					points.Add(new StylusPoint(x, y));
 
                     minx = Math.Min(x, minx);

@@ -287,7 +287,7 @@ namespace ESJImporter
             q.Add(r);
             r.Add(new XAttribute("alignment", "left"));
 
-            string style = "font-family:" + textformat.FontFamily.Name + ";font-size:" + textformat.SizeInPoints.ToString() + "pt";
+            string style = "font-family:" + textformat.FontFamily.Name + ";font-size:" + textformat.SizeInPoints.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt";
             r.Add(new XAttribute("style", style));
             XElement s = new XElement(ns + "T");
             r.Add(s);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.IO;
 using System.Windows;
@@ -176,13 +177,13 @@ namespace ESJImporter
             char[] s = { ' ' };
             String[] coordlist = xstroke.Value.Split(s);
             //1st = rotation!
-            double rotation = Double.Parse(coordlist[0]);
+            double rotation = Double.Parse(coordlist[0], CultureInfo.InvariantCulture);
             //2nd = unknown, fixed (found 0.4)
-            double unknonws = Double.Parse(coordlist[1]);
+            double unknonws = Double.Parse(coordlist[1], CultureInfo.InvariantCulture);
 
             for (int i = 2; i < coordlist.Length - 1; i += 2)
             {
-                panelGraf.DrawLine(strokepen, float.Parse(coordlist[i - 2]), float.Parse(coordlist[i - 1]), float.Parse(coordlist[i]), float.Parse(coordlist[i + 1]));
+                panelGraf.DrawLine(strokepen, float.Parse(coordlist[i - 2], CultureInfo.InvariantCulture), float.Parse(coordlist[i - 1], CultureInfo.InvariantCulture), float.Parse(coordlist[i], CultureInfo.InvariantCulture), float.Parse(coordlist[i + 1], CultureInfo.InvariantCulture));
             }
 
         }
@@ -350,7 +351,7 @@ namespace ESJImporter
                 //take some distances as the spacing in OneNote is different
                 for (int i = 0; i < coordlist.Length - 1; i += 2)
                 {
-                    double cx = 1.5 * float.Parse(coordlist[i]), cy = 1.5 * float.Parse(coordlist[i + 1]);
+                    double cx = 1.5 * float.Parse(coordlist[i], CultureInfo.InvariantCulture), cy = 1.5 * float.Parse(coordlist[i + 1], CultureInfo.InvariantCulture);
                     stylusPoints.Add(new System.Windows.Input.StylusPoint(cx, cy));
                     x0 = Math.Min(cx, x0);
                     y0 = Math.Min(cy, y0);
@@ -385,7 +386,7 @@ namespace ESJImporter
 
                 string esjwidth = xstroke.Attribute("width").Value;
 
-                drawingAttributes.Width = Double.Parse(esjwidth);
+                drawingAttributes.Width = Double.Parse(esjwidth, CultureInfo.InvariantCulture);
 
 
                 ink.Add(new System.Windows.Ink.Stroke(stylusPoints, drawingAttributes));
