@@ -77,7 +77,7 @@ namespace ESJImporter.Tests
         }
 
         [Fact]
-        public void AddTextWritesTheStyleAndClearPageKeepsOnlyTheTitle()
+        public void AddTextWritesTheStyleAndClearPageKeepsTheTitleAndStyleDefinitions()
         {
             string page = OneNoteFunctions.CreatePage(section, "Text", false);
             Font font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold | FontStyle.Underline);
@@ -88,8 +88,13 @@ namespace ESJImporter.Tests
             Assert.Equal(new[] { "<span style='font-weight:bold;text-decoration:underline;'>hello</span>", "<span style=''>plain</span>" },
                 texts.Select(t => t.Element(one + "T").Value));
 
+            string store = Environment.GetEnvironmentVariable("ONENOTE_NOTEBOOKS");
+            XElement notebooks = XElement.Load(store);
+            notebooks.Descendants(one + "Page").Single(p => (string)p.Attribute("ID") == page).AddFirst(new XElement(one + "QuickStyleDef", new XAttribute("index", 0)));
+            notebooks.Save(store);
+
             OneNoteFunctions.ClearPage(page);
-            Assert.Equal(new[] { "Title" }, Content(page).Elements().Select(e => e.Name.LocalName));
+            Assert.Equal(new[] { "QuickStyleDef", "Title" }, Content(page).Elements().Select(e => e.Name.LocalName));
         }
 
         [Fact]

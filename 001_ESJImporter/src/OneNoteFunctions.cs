@@ -260,7 +260,7 @@ namespace ESJImporter
             XElement u = XElement.Parse(xml);
             foreach (XElement r in u.Nodes())
             {
-                if (r.Name.LocalName != "PageSettings" && r.Name.LocalName != "Title")
+                if (r.Name.LocalName != "PageSettings" && r.Name.LocalName != "Title" && r.Attribute("objectID") != null)
                 {
                     oOneNoteApp.DeletePageContent(pageID, r.Attribute("objectID").Value, DateTime.MinValue);
                 }
