@@ -29,6 +29,7 @@ namespace ESJImporter.Tests
             Assert.Null(esj.getpage("no such page"));
             File.WriteAllText(Path.Combine(dir, "week.txt"), Journal);
             Assert.Equal("unknown file format", Assert.Throws<Exception>(() => new ESJournal(Path.Combine(dir, "week.txt"))).Message);
+            File.WriteAllText(Path.Combine(dir, "week.txt"), "");
         }
 
         [Fact]

@@ -40,7 +40,8 @@ namespace ESJImporter
 			esjxmldoc = new XElement("root");
 			
 			FileInfo info = new FileInfo(filename);
-			Stream inputStream = new FileStream(filename, FileMode.Open);
+			Stream inputStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
+			try {
 			switch (info.Extension.ToLower()) {
                 case ".xml":
                 	xmlreader = new XmlTextReader(inputStream);
@@ -58,7 +59,9 @@ namespace ESJImporter
                 default:
                     throw new Exception("unknown file format");
             }
+			} finally {
 			inputStream.Close();
+			}
 
             var pagelist = from pages in esjxmldoc.Descendants("page")
                             select pages;
