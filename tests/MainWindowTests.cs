@@ -72,11 +72,13 @@ namespace ESJImporter.Tests
         {
             string other = Folder(dir, "other");
             File.WriteAllText(Path.Combine(journals, "notes.txt"), "");
-            using (ESJImporterForm form = Shown(journals, other))
+            string gone = Path.Combine(dir, "gone");
+            using (ESJImporterForm form = Shown(journals, other, gone))
             {
                 TreeView files = Find<TreeView>(form, "tree_typicalsources");
                 Assert.Equal(new[] { "week.esj" }, Texts(files.Nodes[0].Nodes));
                 Assert.Empty(files.Nodes[1].Nodes);
+                Assert.Empty(files.Nodes[2].Nodes);
 
                 WriteJournal(other, "month.esj");
                 files.ContextMenuStrip.Items["ctxfiles_refresh"].PerformClick();
@@ -85,7 +87,7 @@ namespace ESJImporter.Tests
                 files.SelectedNode = files.Nodes[0];
                 Answer<Form>(box => box.DialogResult = DialogResult.OK);
                 files.ContextMenuStrip.Items["ctxfiles_removefolder"].PerformClick();
-                Assert.Equal(new[] { other }, files.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                Assert.Equal(new[] { other, gone }, files.Nodes.Cast<TreeNode>().Select(n => n.Name));
             }
         }
 

@@ -493,7 +493,7 @@ namespace ESJImporter
                         sn = s;
                     }
                     TreeNode tn = tree_typicalsources.Nodes.Add(s, sn);
-                    FileInfo[] fif = di.GetFiles("*.esj");
+                    FileInfo[] fif = di.Exists ? di.GetFiles("*.esj") : new FileInfo[0]; //a folder may be gone since it was added
 
                     foreach (FileInfo fi in fif)
                     {
