@@ -41,7 +41,7 @@ namespace ESJImporter.Tests
             settings.setWidths(1, 2, 3);
             Assert.Equal(new[] { Color.Red, Color.Blue, Color.Yellow, Color.White, Color.Black, Color.Black },
                 new[] { "red", "blue", "yellow", "white", "black", "green" }.Select(settings.getColor));
-            Assert.Equal(new[] { 1f, 2f, 3f, 0.85f }, new[] { "0.85", "1.41", "2.26", "5" }.Select(settings.getWidth));
+            Assert.Equal(new[] { 1f, 2f, 3f, 1f }, new[] { "0.85", "1.41", "2.26", "5" }.Select(settings.getWidth));
         }
 
         [Fact]

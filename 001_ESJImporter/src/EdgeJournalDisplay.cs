@@ -115,6 +115,8 @@ namespace ESJImporter
             {
                 g.DrawLine(pn, float.Parse(strid[i - 2], CultureInfo.InvariantCulture), float.Parse(strid[i - 1], CultureInfo.InvariantCulture), float.Parse(strid[i], CultureInfo.InvariantCulture), float.Parse(strid[i + 1], CultureInfo.InvariantCulture));
             }
+            pn.Dispose();
+            g.Dispose();
 
         }
 
@@ -153,7 +155,7 @@ namespace ESJImporter
                     }
                 }
 
-                if (xe.Value.Replace("\n", "") != "") rtb_xml.Text = rtb_xml.Text + indent + "</" + xe.Name + ">" + Environment.NewLine;
+                if (xe.Nodes().Count() > 0) rtb_xml.Text = rtb_xml.Text + indent + "</" + xe.Name + ">" + Environment.NewLine;
             }
             if (xml_node.NodeType == System.Xml.XmlNodeType.Text)
             {

@@ -25,7 +25,7 @@ namespace ESJImporter
                 case "2.26":
                     { return StrokeWidth[(int)widths.Thick]; }
                 default:
-                    { return 0.85f; }
+                    { return StrokeWidth[(int)widths.Fine]; }
             }
         }
         public void resetWidths()

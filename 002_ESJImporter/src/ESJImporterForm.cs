@@ -149,6 +149,7 @@ namespace ESJImporter
 
             Graphics panelGraf = panel_Drawing.CreateGraphics();
             panelGraf.Clear(Color.White);
+            panelGraf.Dispose();
             
             TreeNode tn = tree_ESJXML.SelectedNode;
             if(tn.Parent!=null)
@@ -157,7 +158,7 @@ namespace ESJImporter
             tb_ESJxmlView.Text = ejpg.pagecontent.ToString();
             for (int i = 0; i < ejpg.pagestrokes.Count; i++)
             {
-                drawStroke((XElement)ejpg.pagestrokes[i], new Pen(Color.Black, 1.0f));
+                using (Pen strokepen = new Pen(Color.Black, 1.0f)) drawStroke((XElement)ejpg.pagestrokes[i], strokepen);
             }
             tb_Serialized.Clear();
             tb_ESJxmlView.Text = ejpg.pagecontent.ToString();
@@ -185,6 +186,7 @@ namespace ESJImporter
             {
                 panelGraf.DrawLine(strokepen, float.Parse(coordlist[i - 2], CultureInfo.InvariantCulture), float.Parse(coordlist[i - 1], CultureInfo.InvariantCulture), float.Parse(coordlist[i], CultureInfo.InvariantCulture), float.Parse(coordlist[i + 1], CultureInfo.InvariantCulture));
             }
+            panelGraf.Dispose();
 
         }
 

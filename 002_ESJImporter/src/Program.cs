@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace ESJImporter
 {
@@ -7,8 +8,11 @@ namespace ESJImporter
         [STAThread]
         static void Main()
         {
-            System.Windows.Forms.Application.ThreadException += (sender, e) => new System.Windows.Forms.ThreadExceptionDialog(e.Exception).ShowDialog();
-            System.Windows.Forms.Application.Run(new ESJImporterForm());
+            Application.ThreadException += (sender, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
+            };
+            Application.Run(new ESJImporterForm());
         }
     }
 }
