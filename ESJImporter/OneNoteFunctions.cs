@@ -30,9 +30,9 @@ namespace ESJImporter
             Microsoft.Office.Interop.OneNote.Application oOneNoteApp = new Microsoft.Office.Interop.OneNote.ApplicationClass();
             oOneNoteApp.GetHierarchy(null, HierarchyScope.hsPages, out xml);
             XDocument Hierarchy = XDocument.Parse(xml);
-            XNamespace xnInk = Hierarchy.Root.Name.Namespace;
+            XNamespace OneNoteNs = Hierarchy.Root.Name.Namespace;
 
-            foreach (XElement top in Hierarchy.Descendants(xnInk + "Notebook").Select(node => node))
+            foreach (XElement top in Hierarchy.Descendants(OneNoteNs + "Notebook"))
             {
                 TreeNode t = tv.Nodes.Add(top.Attribute("ID").Value, top.Attribute("name").Value);
                 foreach (XElement sub in top.Nodes())
@@ -101,13 +101,12 @@ namespace ESJImporter
             String xml;
             oOneNoteApp.GetHierarchy(notebookid, HierarchyScope.hsPages, out xml);
             XDocument Hierarchy = XDocument.Parse(xml);
-            XNamespace xnInk = Hierarchy.Root.Name.Namespace;
+            XNamespace OneNoteNs = Hierarchy.Root.Name.Namespace;
 
             String notebookpath = Hierarchy.Root.Attribute("path").Value;
-            String notebookname = Hierarchy.Root.Attribute("name").Value;
 
             String sectionid = "";
-            foreach (XElement section in Hierarchy.Descendants(xnInk + "Section").Select(node => node))
+            foreach (XElement section in Hierarchy.Descendants(OneNoteNs + "Section"))
             {
                 if (section.Attribute("name").Value == sectionname)
                 {
@@ -126,11 +125,11 @@ namespace ESJImporter
             String xml;
             oOneNoteApp.GetHierarchy(sectionID, HierarchyScope.hsPages, out xml);
             XDocument Hierarchy = XDocument.Parse(xml);
-            XNamespace xnInk = Hierarchy.Root.Name.Namespace;
+            XNamespace OneNoteNs = Hierarchy.Root.Name.Namespace;
 
             if (clearifexists)
             {
-                IEnumerable<XElement> nodes = Hierarchy.Descendants(xnInk + "Page");
+                IEnumerable<XElement> nodes = Hierarchy.Descendants(OneNoteNs + "Page");
                 for (int i = 0; i < nodes.Count(); i++)
                 {
                     if (nodes.ElementAt(i).Attribute("name").Value.ToLower() == pageName.ToLower())
@@ -181,16 +180,15 @@ namespace ESJImporter
             String xml;
             oOneNoteApp.GetHierarchy(null, HierarchyScope.hsPages, out xml);
             XDocument Hierarchy = XDocument.Parse(xml);
-            XNamespace xnInk = Hierarchy.Root.Name.Namespace;
             XElement xPage = findEntry(Hierarchy.Root, ID);
             if (xPage == null) return "";
             output = xPage.Attribute("name").Value;
             while (xPage.Parent != null)
             {
                 xPage = xPage.Parent;
-                if (xPage.Attribute("name") != null) output = xPage.Attribute("name").Value + "\x5C" + output;
+                if (xPage.Attribute("name") != null) output = xPage.Attribute("name").Value + "\\" + output;
             }
-            int insertpoint = output.IndexOf("\x5C");
+            int insertpoint = output.IndexOf("\\");
             if (insertpoint >= 0) output = output.Insert(insertpoint, ":");
             return output;
         }
@@ -257,12 +255,12 @@ namespace ESJImporter
             Microsoft.Office.Interop.OneNote.Application oOneNoteApp = new Microsoft.Office.Interop.OneNote.ApplicationClass();
             String xml;
             oOneNoteApp.GetPageContent(pageID, out xml, PageInfo.piAll);
-            XElement u = XElement.Parse(xml);
-            foreach (XElement r in u.Nodes())
+            XElement page = XElement.Parse(xml);
+            foreach (XElement child in page.Nodes())
             {
-                if (r.Name.LocalName != "PageSettings" && r.Name.LocalName != "Title" && r.Attribute("objectID") != null)
+                if (child.Name.LocalName != "PageSettings" && child.Name.LocalName != "Title" && child.Attribute("objectID") != null)
                 {
-                    oOneNoteApp.DeletePageContent(pageID, r.Attribute("objectID").Value, DateTime.MinValue);
+                    oOneNoteApp.DeletePageContent(pageID, child.Attribute("objectID").Value, DateTime.MinValue);
                 }
 
             }
@@ -274,23 +272,23 @@ namespace ESJImporter
             XElement output = new XElement(ns + "Page",
                     new XAttribute(XNamespace.Xmlns + "one", ns));
             output.Add(new XAttribute("ID", pageID));
-            XElement u = new XElement(ns + "Outline");
-            output.Add(u);
-            XElement p = new XElement(ns + "Position");
-            p.Add(new XAttribute("x", x));
-            p.Add(new XAttribute("y", y));
-            p.Add(new XAttribute("z", 0));
-            u.Add(p);
-            XElement q = new XElement(ns + "OEChildren");
-            u.Add(q);
-            XElement r = new XElement(ns + "OE");
-            q.Add(r);
-            r.Add(new XAttribute("alignment", "left"));
+            XElement outline = new XElement(ns + "Outline");
+            output.Add(outline);
+            XElement position = new XElement(ns + "Position");
+            position.Add(new XAttribute("x", x));
+            position.Add(new XAttribute("y", y));
+            position.Add(new XAttribute("z", 0));
+            outline.Add(position);
+            XElement children = new XElement(ns + "OEChildren");
+            outline.Add(children);
+            XElement oe = new XElement(ns + "OE");
+            children.Add(oe);
+            oe.Add(new XAttribute("alignment", "left"));
 
             string style = "font-family:" + textformat.FontFamily.Name + ";font-size:" + textformat.SizeInPoints.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt";
-            r.Add(new XAttribute("style", style));
-            XElement s = new XElement(ns + "T");
-            r.Add(s);
+            oe.Add(new XAttribute("style", style));
+            XElement t = new XElement(ns + "T");
+            oe.Add(t);
             string txt = "<span style='";
             if (textformat.Bold)
             {
@@ -301,7 +299,7 @@ namespace ESJImporter
                 txt += "text-decoration:underline;";
             }
             txt += "'>";
-            s.Add(new XCData(txt + text + "</span>"));
+            t.Add(new XCData(txt + text + "</span>"));
 
             Microsoft.Office.Interop.OneNote.Application oOneNoteApp = new Microsoft.Office.Interop.OneNote.ApplicationClass();
             oOneNoteApp.UpdatePageContent(output.ToString(), DateTime.MinValue);
