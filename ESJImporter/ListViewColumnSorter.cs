@@ -63,13 +63,13 @@ public class ListViewColumnSorter : IComparer
 
                 try
                 {
-                    System.DateTime stroke_x;
-                    System.DateTime stroke_y;
-                    stroke_x = System.DateTime.Parse(listviewX.SubItems[ColumnToSort].Text);
-                    stroke_y = System.DateTime.Parse(listviewY.SubItems[ColumnToSort].Text);
-                    compareResult = stroke_x.CompareTo(stroke_y);
+                    System.DateTime date_x;
+                    System.DateTime date_y;
+                    date_x = System.DateTime.Parse(listviewX.SubItems[ColumnToSort].Text);
+                    date_y = System.DateTime.Parse(listviewY.SubItems[ColumnToSort].Text);
+                    compareResult = date_x.CompareTo(date_y);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     compareResult = 0;
                 }
@@ -78,13 +78,13 @@ public class ListViewColumnSorter : IComparer
 
                 try
                 {
-                    int tag_x;
-                    int tag_y;
-                    tag_x = int.Parse(listviewX.SubItems[ColumnToSort].Text.Substring(0,listviewX.SubItems[ColumnToSort].Text.Length-3));
-                    tag_y = int.Parse(listviewY.SubItems[ColumnToSort].Text.Substring(0, listviewY.SubItems[ColumnToSort].Text.Length - 3));
-                    compareResult = tag_x.CompareTo(tag_y);
+                    int number_x;
+                    int number_y;
+                    number_x = int.Parse(listviewX.SubItems[ColumnToSort].Text.Substring(0,listviewX.SubItems[ColumnToSort].Text.Length-3));
+                    number_y = int.Parse(listviewY.SubItems[ColumnToSort].Text.Substring(0, listviewY.SubItems[ColumnToSort].Text.Length - 3));
+                    compareResult = number_x.CompareTo(number_y);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     compareResult = 0;
                 }
