@@ -87,17 +87,17 @@ namespace ESJImporter
 
             XDocument HierarchyDocument = XDocument.Parse(xmlHierarchy);
             XNamespace OneNoteNs = HierarchyDocument.Root.Name.Namespace;
-            foreach (var nb in from node in HierarchyDocument.Descendants(OneNoteNs + "Notebook") select node)
+            foreach (var nb in HierarchyDocument.Descendants(OneNoteNs + "Notebook"))
             {
-                TreeNode nbNode = tree_OneNoteHierarchy.Nodes.Add(nb.Attribute("ID").Value, (string)nb.Attribute("name").Value);
+                TreeNode nbNode = tree_OneNoteHierarchy.Nodes.Add(nb.Attribute("ID").Value, nb.Attribute("name").Value);
 
-                foreach (var section in from node in nb.Descendants(OneNoteNs + "Section") select node)
+                foreach (var section in nb.Descendants(OneNoteNs + "Section"))
                 {
-                    TreeNode sNode = nbNode.Nodes.Add(section.Attribute("ID").Value, (string)section.Attribute("name").Value);
+                    TreeNode sNode = nbNode.Nodes.Add(section.Attribute("ID").Value, section.Attribute("name").Value);
 
-                    foreach (var page in from node in section.Descendants(OneNoteNs + "Page") select node)
+                    foreach (var page in section.Descendants(OneNoteNs + "Page"))
                     {
-                        sNode.Nodes.Add(page.Attribute("ID").Value, (string)page.Attribute("name").Value);
+                        sNode.Nodes.Add(page.Attribute("ID").Value, page.Attribute("name").Value);
 
                     }
                 }
@@ -133,7 +133,7 @@ namespace ESJImporter
             tree_ESJXML.AfterSelect += this.tree_ESJXML_AfterSelect;
             for (int i = 0; i < EdgeJournal.edgejournalpages.Count; i++)
             {
-                TreeNode tn = tree_ESJXML.Nodes.Add(((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagename, (((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagecontent).Name.ToString()+i.ToString());
+                tree_ESJXML.Nodes.Add(((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagename, ((ESJournalPage)EdgeJournal.edgejournalpages[i]).pagecontent.Name.ToString()+i.ToString());
             }
             bt_serializemin.Enabled = true;
         }
@@ -161,7 +161,6 @@ namespace ESJImporter
                 using (Pen strokepen = new Pen(Color.Black, 1.0f)) drawStroke((XElement)ejpg.pagestrokes[i], strokepen);
             }
             tb_Serialized.Clear();
-            tb_ESJxmlView.Text = ejpg.pagecontent.ToString();
         }
 
         //read stroke element from ESJ and draw rendering according to graphic code
@@ -177,10 +176,8 @@ namespace ESJImporter
             //draw it
             char[] s = { ' ' };
             String[] coordlist = xstroke.Value.Split(s);
-            //1st = rotation!
-            double rotation = Double.Parse(coordlist[0], CultureInfo.InvariantCulture);
-            //2nd = unknown, fixed (found 0.4)
-            double unknonws = Double.Parse(coordlist[1], CultureInfo.InvariantCulture);
+            double startX = Double.Parse(coordlist[0], CultureInfo.InvariantCulture);
+            double startY = Double.Parse(coordlist[1], CultureInfo.InvariantCulture);
 
             for (int i = 2; i < coordlist.Length - 1; i += 2)
             {
@@ -403,10 +400,6 @@ namespace ESJImporter
 
         private void tree_OneNoteHierarchy_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string xmlHierarchy;
-            onenoteApp.GetHierarchy(null, HierarchyScope.hsPages, out xmlHierarchy);
-            XDocument HierarchyDocument = XDocument.Parse(xmlHierarchy);
-            XNamespace OneNoteNs = HierarchyDocument.Root.Name.Namespace;
             string currentPgID = tree_OneNoteHierarchy.SelectedNode.Name;
             string existingPageByID;
 
