@@ -38,8 +38,8 @@ namespace ESJImporter
 				System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)(req.GetResponse());
 				if (resp.StatusCode == System.Net.HttpStatusCode.Found) {
 					string url = resp.Headers["Location"];
-					string Retval = url.Substring(url.LastIndexOf("/") + 1);
-	                if (Retval == versionnr) showUpdate("Version " + version + " - you are running the latest version");
+					string newest = url.Substring(url.LastIndexOf("/") + 1);
+	                if (newest == versionnr) showUpdate("Version " + version + " - you are running the latest version");
 	                else showUpdate("Version " + version + " - an update is available; click here");
 				} else  showUpdate("Version " + version + " - update check failed"); 
 				resp.Close();

@@ -41,7 +41,7 @@ namespace ESJImporter
                     tree = t.Nodes;
                 }
 
-                TreeNode n = tree.Add(((ESJournalPage)DisplayJournal.edgejournalpages[p]).pagename, ((ESJournalPage)DisplayJournal.edgejournalpages[p]).pagecontent.Name.ToString() + p.ToString());
+                tree.Add(((ESJournalPage)DisplayJournal.edgejournalpages[p]).pagename, ((ESJournalPage)DisplayJournal.edgejournalpages[p]).pagecontent.Name.ToString() + p.ToString());
             }
             tree_ESJXML.ExpandAll();
             if (tree_ESJXML.Nodes.Count > 0) tree_ESJXML.SelectedNode = tree_ESJXML.Nodes[0];
@@ -106,14 +106,14 @@ namespace ESJImporter
             pn.Color = pref_Settings.getColor(col);
 
             char[] sep = { ' ' };
-            string[] strid = xstroke.Value.Split(sep);
+            string[] coordlist = xstroke.Value.Split(sep);
 
-            double startX = double.Parse(strid[0], CultureInfo.InvariantCulture);
-            double startY = double.Parse(strid[1], CultureInfo.InvariantCulture);
+            double startX = double.Parse(coordlist[0], CultureInfo.InvariantCulture);
+            double startY = double.Parse(coordlist[1], CultureInfo.InvariantCulture);
 
-            for (int i = 2; i < strid.Length - 1; i += 2)
+            for (int i = 2; i < coordlist.Length - 1; i += 2)
             {
-                g.DrawLine(pn, float.Parse(strid[i - 2], CultureInfo.InvariantCulture), float.Parse(strid[i - 1], CultureInfo.InvariantCulture), float.Parse(strid[i], CultureInfo.InvariantCulture), float.Parse(strid[i + 1], CultureInfo.InvariantCulture));
+                g.DrawLine(pn, float.Parse(coordlist[i - 2], CultureInfo.InvariantCulture), float.Parse(coordlist[i - 1], CultureInfo.InvariantCulture), float.Parse(coordlist[i], CultureInfo.InvariantCulture), float.Parse(coordlist[i + 1], CultureInfo.InvariantCulture));
             }
             pn.Dispose();
             g.Dispose();

@@ -35,13 +35,13 @@ namespace ESJImporter
 				}
 				
 				DrawingAttributes renderAttr = new DrawingAttributes();
-				string StrokeColor = pagestroke.Attribute("color").Value;
-				System.Drawing.Color mystroke = settings.getColor(StrokeColor);
-				renderAttr.Color = Color.FromArgb(mystroke.A, mystroke.R, mystroke.G, mystroke.B);
+				string colorname = pagestroke.Attribute("color").Value;
+				System.Drawing.Color strokeColor = settings.getColor(colorname);
+				renderAttr.Color = Color.FromArgb(strokeColor.A, strokeColor.R, strokeColor.G, strokeColor.B);
 
 				string width = pagestroke.Attribute("width").Value;
 
-				renderAttr.Width = (double) settings.getWidth(width);
+				renderAttr.Width = settings.getWidth(width);
 
 				strokes.Add(new Stroke(points, renderAttr));
 			}

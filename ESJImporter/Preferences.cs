@@ -55,7 +55,6 @@ namespace ESJImporter
         {
             get
             {
-                int index = 0;
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml("<xcols></xcols>");
                 foreach (Color c in StrokeColour)
@@ -63,7 +62,6 @@ namespace ESJImporter
                     XmlElement xc = doc.CreateElement("colour");
                     xc.InnerText =c.ToArgb().ToString(); 
                     doc.DocumentElement.AppendChild(xc);
-                    index++;
                 }
                 return doc.DocumentElement;
             }
