@@ -223,8 +223,6 @@ namespace ESJImporter
 
                     if (cb_AddNewPages.Checked)
                     {
-                        string newpgGUID = System.Guid.NewGuid().ToString().ToUpper();
-
                         //a page is selected: create the new page in its section
                         string parentID = tree_OneNoteHierarchy.SelectedNode.Name;
                         string selectedContent;
